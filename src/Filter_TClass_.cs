@@ -9,7 +9,7 @@ namespace GaltaZa.ExpressionBuilder;
 /// <summary>
 /// Holds statements on TClass and joins them into one predicate.
 /// </summary>
-public class Filter<TClass> : IFilter<TClass>, IFilterConnection<TClass>, IFilterConnection where TClass : class
+public class Filter<TClass> : IFilter<TClass>, IFilterConnection<TClass> where TClass : class
 {
 	private readonly ParameterExpression parameter = Expression.Parameter(typeof(TClass), "x");
 	private readonly List<FilterStatement> statements = [];
@@ -30,7 +30,7 @@ public class Filter<TClass> : IFilter<TClass>, IFilterConnection<TClass>, IFilte
 		Add(Member(propertyExpression), operation, values, options);
 
 	IFilterConnection IFilter.Add<TPropertyType>(string propertyName, IOperation operation, TPropertyType[] values, IFilterStatementOptions options) =>
-		Add(Expression.PropertyOrField(parameter, propertyName), operation, values, options);
+		Add(propertyName, operation, values, options);
 
 	/// <summary>
 	/// The statements joined left to right into one predicate; with none, x => true.

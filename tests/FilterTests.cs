@@ -3,16 +3,12 @@ using System.Linq;
 using GaltaZa.ExpressionBuilder.Api;
 using GaltaZa.ExpressionBuilder.Operations;
 using Xunit;
+using static GaltaZa.ExpressionBuilder.Tests.Person;
 
 namespace GaltaZa.ExpressionBuilder.Tests;
 
 public class FilterTests
 {
-	private static readonly Person Ann = new("Ann", null);
-	private static readonly Person Lee = new(null, "Lee");
-	private static readonly Person Bo = new("Bo", "Ray");
-	private static readonly Person[] People = [Ann, Lee, Bo, new(" ", "")];
-
 	private static Person[] Run(IFilter<Person> filter) => People.Where(filter.ToExpression().Compile()).ToArray();
 
 	[Fact]

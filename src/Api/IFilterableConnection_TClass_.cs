@@ -3,15 +3,15 @@ namespace GaltaZa.ExpressionBuilder.Api;
 /// <summary>
 /// The statement just added to a filtered sequence on TClass, waiting for how the next one joins it.
 /// </summary>
-public interface IFilterableConnection<TClass> where TClass : class
+public interface IFilterableConnection<TClass> : IFilterableConnection where TClass : class
 {
 	/// <summary>
 	/// Joins the next statement with And.
 	/// </summary>
-	IFilterable<TClass> And();
+	new IFilterable<TClass> And();
 
 	/// <summary>
 	/// Joins the next statement with Or.
 	/// </summary>
-	IFilterable<TClass> Or();
+	new IFilterable<TClass> Or();
 }
