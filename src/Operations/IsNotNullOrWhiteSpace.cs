@@ -22,7 +22,7 @@ public struct IsNotNullOrWhiteSpace : IOperation
     /// Builds member != null &amp;&amp; trimmed-lowercased member != "", so " " fails and " a "
     /// passes; the null check comes first so the trim never runs on null.
     /// </summary>
-    public readonly Expression Build<TPropertyType>(Expression member, IFilterCollection<TPropertyType> a, IFilterStatementOptions __)
+    public readonly Expression Build<TPropertyType>(Expression member, IFilterCollection<TPropertyType> values, IFilterStatementOptions options)
     {
         return Expression.AndAlso(
             Expression.NotEqual(member, Expression.Constant(null)), 
